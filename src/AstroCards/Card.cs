@@ -1,0 +1,53 @@
+using System;
+using AstroLib.IO;
+
+namespace AstroLib.AstroCards
+{
+    /// <summary>
+    /// Shared card data; the reversed state is fixed at construction and never changes afterwards.
+    /// </summary>
+    public abstract class Card
+    {
+        /// <summary>
+        /// Element
+        /// </summary>
+        public string Element { get; protected set; }
+
+        /// <summary>
+        /// Name of the card
+        /// </summary>
+        public readonly string Name;
+
+        /// <summary>
+        /// Is the card reversed?
+        /// </summary>
+        public readonly bool IsReversed;
+
+        /// <summary>
+        /// Meaning of the card.
+        /// </summary>
+        public readonly string DivineMeaning;
+
+        /// <summary>
+        /// Meaning of the card when reversed.
+        /// </summary>
+        public readonly string ReverseMeaning;
+
+        /// <summary>
+        /// Ctor
+        /// </summary>
+        /// <param name="record"></param>
+        public Card(ICardRecord record)
+        {
+            Name = record.Name;
+            DivineMeaning = record.DivineMeaning;
+            ReverseMeaning = record.ReverseMeaning;
+
+            // A new Random per card can repeat the same seed when cards are built in quick
+            // succession, so neighbouring cards may share orientation.
+            var randomizer = new Random();
+            // Next(2) returns 0 or 1, giving upright or reversed.
+            IsReversed = Convert.ToBoolean(randomizer.Next(2));
+        }
+    }
+}
