@@ -8,6 +8,6 @@ namespace AstroLib.Exceptions
     public class InvalidSuitException : Exception
     {
         public override string Message
-            => "Suit.json either missing or invalid. Verify that your suit file is in the correct folder and well formatted";
+            => "Suits.json either missing or invalid. Verify that your suit file is in the correct folder and well formatted";
     }
 }
