@@ -34,6 +34,11 @@ namespace AstroLib.AstroCards
         public readonly string ReverseMeaning;
 
         /// <summary>
+        /// One generator for all cards, so cards built in quick succession don't share a seed.
+        /// </summary>
+        private static readonly Random Randomizer = new Random();
+
+        /// <summary>
         /// Ctor
         /// </summary>
         /// <param name="record"></param>
@@ -43,11 +48,9 @@ namespace AstroLib.AstroCards
             DivineMeaning = record.DivineMeaning;
             ReverseMeaning = record.ReverseMeaning;
 
-            // A new Random per card can repeat the same seed when cards are built in quick
-            // succession, so neighbouring cards may share orientation.
-            var randomizer = new Random();
             // Next(2) returns 0 or 1, giving upright or reversed.
-            IsReversed = Convert.ToBoolean(randomizer.Next(2));
+            lock (Randomizer)
+                IsReversed = Convert.ToBoolean(Randomizer.Next(2));
         }
     }
 }

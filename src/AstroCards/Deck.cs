@@ -17,6 +17,11 @@ namespace AstroLib.AstroCards
         private Stack<Card> cards;
 
         /// <summary>
+        /// One generator for all decks, so decks shuffled in quick succession don't share a seed.
+        /// </summary>
+        private static readonly Random Randomizer = new Random();
+
+        /// <summary>
         /// Ctor
         /// </summary>
         /// <param name="cardReader"></param>
@@ -35,12 +40,13 @@ namespace AstroLib.AstroCards
             // draw order.
             var original = new List<Card>(cards.ToArray());
             var shuffledCards = new List<Card>();
-            var randomizer = new Random();
             // Each pass picks a remaining card at random and removes it, so every card appears
             // exactly once.
             for (int i = cards.Count; i > 0; i--)
             {
-                var index = randomizer.Next(0, original.Count);
+                int index;
+                lock (Randomizer)
+                    index = Randomizer.Next(0, original.Count);
                 shuffledCards.Add(original[index]);
                 original.RemoveAt(index);
             }
