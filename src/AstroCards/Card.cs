@@ -34,9 +34,9 @@ namespace AstroLib.AstroCards
         public readonly string ReverseMeaning;
 
         /// <summary>
-        /// One generator for all cards, so cards built in quick succession don't share a seed.
+        /// One generator for all cards and deck shuffles, so those made in quick succession don't share a seed.
         /// </summary>
-        private static readonly Random Randomizer = new Random();
+        internal static readonly Random Randomizer = new Random();
 
         /// <summary>
         /// Ctor

@@ -17,11 +17,6 @@ namespace AstroLib.AstroCards
         private Stack<Card> cards;
 
         /// <summary>
-        /// One generator for all decks, so decks shuffled in quick succession don't share a seed.
-        /// </summary>
-        private static readonly Random Randomizer = new Random();
-
-        /// <summary>
         /// Ctor
         /// </summary>
         /// <param name="cardReader"></param>
@@ -45,8 +40,8 @@ namespace AstroLib.AstroCards
             for (int i = cards.Count; i > 0; i--)
             {
                 int index;
-                lock (Randomizer)
-                    index = Randomizer.Next(0, original.Count);
+                lock (Card.Randomizer)
+                    index = Card.Randomizer.Next(0, original.Count);
                 shuffledCards.Add(original[index]);
                 original.RemoveAt(index);
             }
