@@ -37,14 +37,13 @@ namespace AstroLib.AstroCards
             var shuffledCards = new List<Card>();
             // Each pass picks a remaining card at random and removes it, so every card appears
             // exactly once.
-            for (int i = cards.Count; i > 0; i--)
-            {
-                int index;
-                lock (Card.Randomizer)
-                    index = Card.Randomizer.Next(0, original.Count);
-                shuffledCards.Add(original[index]);
-                original.RemoveAt(index);
-            }
+            lock (Card.Randomizer)
+                for (int i = cards.Count; i > 0; i--)
+                {
+                    var index = Card.Randomizer.Next(0, original.Count);
+                    shuffledCards.Add(original[index]);
+                    original.RemoveAt(index);
+                }
 
             // The stack is built by pushing in list order, so the last picked card ends up on top.
             cards = new Stack<Card>(shuffledCards);
